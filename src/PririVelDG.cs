@@ -8,7 +8,7 @@ namespace dgsample1
 	{
 		public PririVelDG(Control wind)
 		{
-			PresentParameters pp=new PresentParameters   ();
+			pp=new PresentParameters   ();
 			pp.Windowed               =true;
 			pp.SwapEffect             =SwapEffect.Discard;
 			// Immediate presents without waiting for vertical sync; pacing comes from the caller.
@@ -33,8 +33,8 @@ namespace dgsample1
 		}
 		public void Present()
 		{
-			// Any failure from Present, such as a lost device, is swallowed so the render loop
-			// keeps running.
+			// A failure from Present, such as a lost device, resets the device so later frames
+			// draw again; a reset that fails while the device is still lost is tried next frame.
 			if(device==null){return;}
 			try
 			{
@@ -42,8 +42,10 @@ namespace dgsample1
 			}
 			catch
 			{
+				try{device.Reset(pp);}catch{}
 			}
 		}
 		Device device = null;
+		PresentParameters pp = null;
 	}
 }

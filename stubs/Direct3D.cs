@@ -1,6 +1,7 @@
 // Stand-in for Managed DirectX (Microsoft.DirectX.Direct3D), which no registry serves here: a renderer
 // and a device are not rebuilt. Only the members dgsample1 calls; Clear keeps the colour and Present
-// paints it over the client area of the control the device was made for (GDI+).
+// paints it over the client area of the control the device was made for (GDI+). Lost marks the
+// device lost, as a screen lock would: Present then fails until Reset.
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -31,6 +32,7 @@ namespace Microsoft.DirectX.Direct3D
 		public RenderStates RenderState = new RenderStates();
 		Control target;
 		Color color;
+		public bool Lost;
 
 		public Device(int adapter, DeviceType deviceType, Control renderWindow, CreateFlags behaviorFlags, PresentParameters[] presentationParameters)
 		{
@@ -48,10 +50,15 @@ namespace Microsoft.DirectX.Direct3D
 		}
 		public void Present()
 		{
+			if (Lost) throw new System.InvalidOperationException("Device lost");
 			using (Graphics g = target.CreateGraphics())
 			{
 				g.Clear(color);
 			}
+		}
+		public void Reset(params PresentParameters[] presentationParameters)
+		{
+			Lost = false;
 		}
 	}
 }

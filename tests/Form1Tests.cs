@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Microsoft.DirectX.Direct3D;
 using Xunit;
 
 namespace dgsample1
@@ -42,11 +43,15 @@ namespace dgsample1
 		}
 
 		[Fact]
-		public void PresentAfterWindowIsGoneDoesNotThrow()
+		public void PresentResetsLostDeviceAndDoesNotThrowAfterWindowIsGone()
 		{
 			Form frm=new Form();
 			frm.Show();
 			PririVelDG dg=new PririVelDG(frm);
+			Device device=(Device)typeof(PririVelDG).GetField("device", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dg);
+			device.Lost=true;
+			dg.Present();
+			Assert.False(device.Lost);
 			frm.Close();
 			dg.Begin();
 			dg.Clear(Color.Red);
