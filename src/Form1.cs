@@ -60,10 +60,10 @@ namespace dgsample1
 						// Each channel stays within 5..255 (130±125), so Color.FromArgb never gets
 						// an out-of-range value; the three periods differ so the channels drift
 						// apart.
-						int c=(int)(130+125*Math.Sin(Environment.TickCount/1000.0));
-						int d=(int)(130+125*Math.Sin(Environment.TickCount/900.0));
-						int e=(int)(130+125*Math.Sin(Environment.TickCount/1100.0));
-						dg.Clear(Color.FromArgb(c,d,e));
+						int red=(int)(130+125*Math.Sin(Environment.TickCount/1000.0));
+						int green=(int)(130+125*Math.Sin(Environment.TickCount/900.0));
+						int blue=(int)(130+125*Math.Sin(Environment.TickCount/1100.0));
+						dg.Clear(Color.FromArgb(red,green,blue));
 						dg.End  ();
 						dg.Present();					
 					}
